@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using UartRc522;
+
+namespace UartRc522.Tests
+{
+    /// <summary>
+    /// The main window as Program creates it, shown, with the module stand-in from stubs/ on its
+    /// own pseudo-terminal. Message boxes that a step opens are closed and their texts kept.
+    /// </summary>
+    sealed class Rig : IDisposable
+    {
+        const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+        readonly Process module;
+        public readonly string Port;
+        public readonly MainForm Form = new MainForm();
+        public readonly List<string> Messages = new List<string>();
+
+        public Rig()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+            module = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "rc522.py"))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            Port = module.StandardOutput.ReadLine();
+            Form.Show();
+        }
+
+        public T Get<T>(string name) where T : Control
+        {
+            return (T)Form.Controls.Find(name, true)[0];
+        }
+
+        public string Log
+        {
+            get { return Get<RichTextBox>("richTextBoxDataReceived").Text; }
+        }
+
+        public bool Enabled(string group)
+        {
+            return Get<Control>(group).Enabled;
+        }
+
+        public string Text(string control)
+        {
+            return Get<Control>(control).Text;
+        }
+
+        /// <summary>Runs a step as the user's action, closing any message box it opens.</summary>
+        public void Act(Action step)
+        {
+            var closer = new Timer { Interval = 50 };
+            closer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray())
+                {
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", Hidden).GetValue(box));
+                    box.Close();
+                }
+            };
+            closer.Start();
+            try { step(); }
+            finally { closer.Dispose(); }
+        }
+
+        public void Click(params string[] buttons)
+        {
+            foreach (string button in buttons) Act(() => Get<Button>(button).PerformClick());
+        }
+
+        public void Type(string box, string text)
+        {
+            Get<Control>(box).Text = text;
+        }
+
+        /// <summary>A key pressed in a box; true when the box refuses it.</summary>
+        public bool Key(string box, char key)
+        {
+            var press = new KeyPressEventArgs(key);
+            Act(() => typeof(Control).GetMethod("OnKeyPress", Hidden).Invoke(Get<TextBox>(box), new object[] { press }));
+            return press.Handled;
+        }
+
+        public void Leave(string box)
+        {
+            Act(() => typeof(Control).GetMethod("OnLeave", Hidden).Invoke(Get<TextBox>(box), new object[] { EventArgs.Empty }));
+        }
+
+        /// <summary>The host's part: Mono never raises SerialPort.DataReceived.</summary>
+        public void DataReceived()
+        {
+            typeof(MainForm).GetMethod("serialPort1_DataReceived", Hidden).Invoke(Form, new object[] { null, null });
+        }
+
+        /// <summary>The module stops answering, as one that is switched off.</summary>
+        public void Mute()
+        {
+            Process.Start("kill", "-STOP " + module.Id).WaitForExit();
+        }
+
+        public void Open()
+        {
+            Type("comboBoxSerialPort", Port);
+            Click("buttonOpenClose");
+        }
+
+        /// <summary>Open, Normal, then Request, Anti Coll and Select of the card.</summary>
+        public void SelectCard()
+        {
+            Open();
+            Click("buttonPCState", "buttonRequest", "buttonAntiCol", "buttonSele");
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+            module.Kill();
+            module.WaitForExit();
+            module.Dispose();
+        }
+    }
+}
