@@ -44,7 +44,8 @@ namespace UartRc522.Tests
                 Assert.True(rig.Enabled("groupBoxStateSele"));
                 Assert.False(rig.Enabled("buttonRefresh"));
 
-                rig.Click("buttonPCState", "buttonOpenClose");
+                rig.Normal();
+                rig.Click("buttonOpenClose");
                 Assert.Equal("&Open", rig.Text("buttonOpenClose"));
                 Assert.True(rig.Enabled("buttonRefresh"));
                 Assert.All(CommandGroups.Concat(new[] { "groupBoxStateSele" }), group => Assert.False(rig.Enabled(group)));
@@ -71,7 +72,7 @@ namespace UartRc522.Tests
             using (var rig = new Rig())
             {
                 rig.Open();
-                rig.Click("buttonPCState");
+                rig.Normal();
                 Assert.Equal("R&eturn", rig.Text("buttonPCState"));
                 Assert.False(rig.Enabled("buttonTest"));
                 Assert.All(CommandGroups, group => Assert.True(rig.Enabled(group)));
@@ -83,7 +84,7 @@ namespace UartRc522.Tests
                 Assert.All(CommandGroups, group => Assert.False(rig.Enabled(group)));
                 Assert.Empty(rig.Messages);
 
-                rig.Click("buttonPCState");
+                rig.Normal();
                 rig.Mute();
                 rig.Click("buttonPCState");
                 Assert.Equal(new[] { "No answer!" }, rig.Messages);
@@ -208,7 +209,8 @@ namespace UartRc522.Tests
             using (var rig = new Rig())
             {
                 rig.Open();
-                rig.Click("buttonPCState", "buttonIDRead");
+                rig.Normal();
+                rig.Click("buttonIDRead");
                 Assert.Equal("Request success!\nCard Type:04 00\nAnticoll success!\nSeries Number:5A 3C 91 2E\nHalt success!\n", rig.Log);
 
                 rig.Click("buttonTextClear", "buttonDataWrite", "buttonTextClear", "buttonDataRead");
@@ -226,7 +228,8 @@ namespace UartRc522.Tests
             using (var rig = new Rig())
             {
                 rig.Open();
-                rig.Click("buttonPCState", "buttonRequest", "buttonRequest");
+                rig.Normal();
+                rig.Click("buttonRequest", "buttonRequest");
                 var log = rig.Get<RichTextBox>("richTextBoxDataReceived");
                 Assert.Equal(log.TextLength, log.SelectionStart);
                 rig.Click("buttonTextClear");

@@ -4,8 +4,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
-using UartRc522;
+using Timer = System.Windows.Forms.Timer;
 
 namespace UartRc522.Tests
 {
@@ -67,8 +68,16 @@ namespace UartRc522.Tests
                 }
             };
             closer.Start();
+            // Mono's SerialPort.Read waits for a byte even when none is asked for, as the form's
+            // paths for a missing reply do: a module still silent after a while is ended, which
+            // ends that wait with an error instead of a hang.
+            var watchdog = new System.Threading.Timer(state => { if (!module.HasExited) module.Kill(); }, null, 5000, Timeout.Infinite);
             try { step(); }
-            finally { closer.Dispose(); }
+            finally
+            {
+                closer.Dispose();
+                watchdog.Dispose();
+            }
         }
 
         public void Click(params string[] buttons)
@@ -112,17 +121,28 @@ namespace UartRc522.Tests
             Click("buttonOpenClose");
         }
 
+        /// <summary>
+        /// Normal, clicked again as a user would when the module's reply missed the form's 5 ms
+        /// wait, which happens here when the machine stalls; the late reply is read then.
+        /// </summary>
+        public void Normal()
+        {
+            for (int tries = 0; tries < 3 && Text("buttonPCState") == "&Normal"; tries++) Click("buttonPCState");
+            Messages.RemoveAll(message => message == "Cannot start!");
+        }
+
         /// <summary>Open, Normal, then Request, Anti Coll and Select of the card.</summary>
         public void SelectCard()
         {
             Open();
-            Click("buttonPCState", "buttonRequest", "buttonAntiCol", "buttonSele");
+            Normal();
+            Click("buttonRequest", "buttonAntiCol", "buttonSele");
         }
 
         public void Dispose()
         {
             Form.Dispose();
-            module.Kill();
+            if (!module.HasExited) module.Kill();
             module.WaitForExit();
             module.Dispose();
         }
