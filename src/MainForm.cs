@@ -36,9 +36,6 @@ namespace UartRc522
         public MainForm()
         {
             InitializeComponent();                                  //通过自动产生的UI回调函数
-            // Needed so serialPort1_DataReceived can append to the log from the serial port thread
-            // without an exception.
-            CheckForIllegalCrossThreadCalls = false;                //通过线程访问（不再提示访问非法）
         }
         private void MainForm_Load(object sender, EventArgs e)
         {
@@ -88,6 +85,7 @@ namespace UartRc522
                     buttonOpenClose.Text = "&Close";
                     groupBoxStateSele.Enabled = true;
                     buttonRefresh.Enabled = false;
+                    comboBoxSerialPort.Enabled = false;
                 }
                 catch
                 {
@@ -99,6 +97,7 @@ namespace UartRc522
                 buttonOpenClose.Text = "&Open";
                 serialPort1.Close();
                 buttonRefresh.Enabled = true;
+                comboBoxSerialPort.Enabled = true;
                 // Flag 0 disables every command group and the mode buttons when the port closes.
                 GroupDisable(0);
             }
@@ -163,6 +162,9 @@ namespace UartRc522
             else 
             {
                 /*测试过程中PC发送返回*/
+                // Leaves the test state before sending, so serialPort1_DataReceived leaves the
+                // confirmation byte to the poll below.
+                CurrentState = ProState.StateWait;
                 CommandReture(0);
                 int ts = Environment.TickCount;
                 do
@@ -183,6 +185,7 @@ namespace UartRc522
                 }
                 else
                 {
+                    CurrentState = ProState.StateTest;
                     MessageBox.Show("Cannot return!");
                 }
             }
@@ -199,9 +202,10 @@ namespace UartRc522
             // code expects.
             if (CurrentState == ProState.StateTest)                             //只在测试状态中采用串口中断实现数据的读取，其他状态采用在次延时查询的方式接受上位机应答数据
             {
-                // This runs on the serial port thread and sets the control directly, which works
-                // only because CheckForIllegalCrossThreadCalls is turned off in the constructor.
-                richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + serialPort1.ReadExisting();     //没有参数的函数重写函数，返回值string
+                // This runs on the serial port thread, so the text is added to the log on the UI
+                // thread.
+                string text = serialPort1.ReadExisting();     //没有参数的函数重写函数，返回值string
+                richTextBoxDataReceived.BeginInvoke(new Action(() => richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + text));
             }
         }
         private void buttonPCState_Click(object sender, EventArgs e)
@@ -317,10 +321,9 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "Request fallen!\n";
-                // Reads whatever arrived so stray bytes do not corrupt the next command's reply
-                // count. BytesToRead is read again here, so more than 4 pending bytes would
-                // overflow backbuff.
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                // Drops whatever arrived so stray bytes do not corrupt the next command's reply
+                // count.
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
         }
@@ -361,7 +364,7 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "Anticoll fallen!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
         }
@@ -404,7 +407,7 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "Cannot select!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
 
@@ -455,7 +458,7 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
         }
@@ -504,7 +507,7 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
 
@@ -549,7 +552,7 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
         }
@@ -584,16 +587,21 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
         }
         private void buttonDecrease_Click(object sender, EventArgs e)
         {
+            // The Leave check caps the text at 2147483647, but the conversion accepts any UInt32.
+            // An empty value box sends nothing and leaves the groups enabled.
+            UInt32 value_dat;
+            if (!UInt32.TryParse(textBoxValue.Text, out value_dat))
+            {
+                MessageBox.Show("Block range from 0 to 2147483647!");
+                return;
+            }
             GroupDisable(0);                                //数据正在采集防止文字改变所以先禁用
-            // The Leave check caps the text at 2147483647, but the conversion accepts any UInt32
-            // and throws on an empty box.
-            UInt32 value_dat = Convert.ToUInt32(textBoxValue.Text, 10);
             Uint32ToArray(value_dat, ref PcdValue);
 
 
@@ -625,15 +633,21 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
 
         }
         private void buttonIncrease_Click(object sender, EventArgs e)
         {
+            // An empty value box sends nothing and leaves the groups enabled.
+            UInt32 value_dat;
+            if (!UInt32.TryParse(textBoxValue.Text, out value_dat))
+            {
+                MessageBox.Show("Block range from 0 to 2147483647!");
+                return;
+            }
             GroupDisable(0);                                //数据正在采集防止文字改变所以先禁用
-            UInt32 value_dat = Convert.ToUInt32(textBoxValue.Text, 10);
             Uint32ToArray(value_dat, ref PcdValue);
 
 
@@ -664,7 +678,7 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
         }
@@ -704,13 +718,20 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
 
             GroupEnable(0);
         }
         private void button1ValueWrite_Click(object sender, EventArgs e)
         {
+            // An empty value box sends nothing and leaves the groups enabled.
+            UInt32 value_dat;
+            if (!UInt32.TryParse(textBoxValue.Text, out value_dat))
+            {
+                MessageBox.Show("Block range from 0 to 2147483647!");
+                return;
+            }
             GroupDisable(0);                                //数据正在采集防止文字改变所以先禁用
 
             // Builds the value-block layout on the card: value 0, its inverse, value 0 again, then
@@ -732,7 +753,6 @@ namespace UartRc522
             {
             } while (Environment.TickCount - ts <= 100);
 
-            UInt32 value_dat = Convert.ToUInt32(textBoxValue.Text, 10);
             Uint32ToArray(value_dat, ref PcdValue);
             // Increment by the entered amount, starting from the zero value just written.
             CommandPcdValue(0xc1, addr, PcdValue);
@@ -762,7 +782,7 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
         }
@@ -829,7 +849,7 @@ namespace UartRc522
             else
             {
                 richTextBoxDataReceived.Text = richTextBoxDataReceived.Text + "No answer!\n";
-                serialPort1.Read(backbuff, 0, serialPort1.BytesToRead);
+                serialPort1.DiscardInBuffer();
             }
             GroupEnable(0);
 
@@ -863,9 +883,8 @@ namespace UartRc522
         }
         private void TextCheck(object sender, KeyPressEventArgs e)//文件输入检查函数
         {
-            // Allows 0-9, uppercase A-F, backspace (8) and '.' (46); lowercase hex digits are
-            // rejected.
-            if ((e.KeyChar < 48 || e.KeyChar > 57) && (e.KeyChar != 8 && e.KeyChar != 46 && e.KeyChar != 65 && e.KeyChar != 66 && e.KeyChar != 67 && e.KeyChar != 68 && e.KeyChar != 69 && e.KeyChar != 70))
+            // Allows 0-9, uppercase A-F and backspace (8); lowercase hex digits are rejected.
+            if ((e.KeyChar < 48 || e.KeyChar > 57) && (e.KeyChar != 8 && e.KeyChar != 65 && e.KeyChar != 66 && e.KeyChar != 67 && e.KeyChar != 68 && e.KeyChar != 69 && e.KeyChar != 70))
             {
                 e.Handled = true;
                 MessageBox.Show("Please press numbers from 0 to F!");
@@ -873,8 +892,8 @@ namespace UartRc522
         }
         private void TextCheckZeroToNine(object sender, KeyPressEventArgs e)//文件输入检查函数
         {
-            // Allows digits, backspace and '.'; a '.' would later make Convert.ToByte throw.
-            if ((e.KeyChar < 48 || e.KeyChar > 57) && (e.KeyChar != 8 && e.KeyChar != 46))
+            // Allows digits and backspace.
+            if ((e.KeyChar < 48 || e.KeyChar > 57) && (e.KeyChar != 8))
             {
                 e.Handled = true;
                 MessageBox.Show("Please press numbers from 0 to 9!");
@@ -898,8 +917,9 @@ namespace UartRc522
         private void TextRangeCheck0To63(object sender, EventArgs e)
         {
             TextBox textbox_buff = (TextBox)sender;
-            // Throws on empty text or on a value above 255; values 64 to 99 are reset to 1.
-            if (Convert.ToByte(textbox_buff.Text) > 63)
+            // Empty text and values 64 to 99 are reset to 1.
+            Byte addr;
+            if (!Byte.TryParse(textbox_buff.Text, out addr) || addr > 63)
             {
                 textbox_buff.Text = "1";
                 MessageBox.Show("Block range from 0 to 63!");
@@ -909,8 +929,9 @@ namespace UartRc522
         {
             TextBox textbox_buff = (TextBox)sender;
             // UInt64 is used so a 10-digit entry above the Int32 limit can be compared without
-            // overflow.
-            if (Convert.ToUInt64(textbox_buff.Text) > 2147483647)
+            // overflow; empty text is capped too.
+            UInt64 value;
+            if (!UInt64.TryParse(textbox_buff.Text, out value) || value > 2147483647)
             {
                 textbox_buff.Text = "2147483647";
                 MessageBox.Show("Block range from 0 to 2147483647!");

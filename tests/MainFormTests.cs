@@ -43,11 +43,13 @@ namespace UartRc522.Tests
                 Assert.Equal("&Close", rig.Text("buttonOpenClose"));
                 Assert.True(rig.Enabled("groupBoxStateSele"));
                 Assert.False(rig.Enabled("buttonRefresh"));
+                Assert.False(rig.Enabled("comboBoxSerialPort"));
 
                 rig.Normal();
                 rig.Click("buttonOpenClose");
                 Assert.Equal("&Open", rig.Text("buttonOpenClose"));
                 Assert.True(rig.Enabled("buttonRefresh"));
+                Assert.True(rig.Enabled("comboBoxSerialPort"));
                 Assert.All(CommandGroups.Concat(new[] { "groupBoxStateSele" }), group => Assert.False(rig.Enabled(group)));
                 Assert.Empty(rig.Messages);
             }
@@ -118,11 +120,14 @@ namespace UartRc522.Tests
                 Assert.True(rig.Enabled("groupBoxDataReceive"));
                 Assert.False(rig.Enabled("buttonPCState"));
 
-                Thread.Sleep(300);
-                rig.DataReceived();
+                var log = rig.Get<RichTextBox>("richTextBoxDataReceived");
+                bool changedOffTheUiThread = false;
+                log.TextChanged += (sender, e) => changedOffTheUiThread |= log.InvokeRequired;
+                rig.WhileDataReceived(() => Thread.Sleep(300));
                 Assert.Equal("Card Type:04 00 Series Number:5A 3C 91 2E\n", rig.Log);
+                Assert.False(changedOffTheUiThread);
 
-                rig.Click("buttonTest");
+                rig.WhileDataReceived(() => rig.Click("buttonTest"));
                 Assert.Equal("&Test", rig.Text("buttonTest"));
                 Assert.Equal("", rig.Log);
                 Assert.False(rig.Enabled("groupBoxDataReceive"));
@@ -140,6 +145,14 @@ namespace UartRc522.Tests
                 rig.Click("buttonAuth", "buttonHalt");
                 Assert.Equal("Request success!\nCard Type:04 00\nAnticoll success!\nSeries Number:5A 3C 91 2E\nSelect success!\n"
                     + "Authenticate success!\nHalt success!\n", rig.Log);
+
+                // A late reply of 18 bytes piles up before the next one: it is dropped.
+                rig.Mute();
+                rig.Click("buttonTextClear", "buttonPcdRead");
+                rig.Resume();
+                rig.Click("buttonRequest", "buttonRequest");
+                Assert.Equal("No answer!\nRequest fallen!\nRequest success!\nCard Type:04 00\n", rig.Log);
+                Assert.All(CommandGroups, group => Assert.True(rig.Enabled(group)));
             }
         }
 
@@ -200,6 +213,12 @@ namespace UartRc522.Tests
                 rig.Click("button1ValueRead");
                 Assert.Equal("Write value success!\nValue read success!\nValue:10\nValue increase success!\nValue read success!\nValue:15\n"
                     + "Backup success!\nValue decrease success!\nValue read success!\nValue:-5\nValue read success!\nValue:15\n", rig.Log);
+
+                rig.Type("textBoxValue", "");
+                rig.Click("buttonTextClear", "buttonDecrease", "buttonIncrease", "button1ValueWrite");
+                Assert.Equal(Enumerable.Repeat("Block range from 0 to 2147483647!", 3), rig.Messages);
+                Assert.Equal("", rig.Log);
+                Assert.All(CommandGroups, group => Assert.True(rig.Enabled(group)));
             }
         }
 
@@ -244,7 +263,9 @@ namespace UartRc522.Tests
             {
                 Assert.True(rig.Key("textBoxValue", 'a'));
                 Assert.False(rig.Key("textBoxValue", '7'));
+                Assert.True(rig.Key("textBoxBlockAddr", '.'));
                 Assert.True(rig.Key("textBoxData1", 'G'));
+                Assert.True(rig.Key("textBoxPassword2", '.'));
                 Assert.False(rig.Key("textBoxPassword1", 'C'));
 
                 rig.Type("textBoxData1", "");
@@ -253,12 +274,16 @@ namespace UartRc522.Tests
                 rig.Leave("textBoxPassword1");
                 rig.Type("textBoxBlockAddr", "70");
                 rig.Leave("textBoxBlockAddr");
+                rig.Type("textBoxSourceAddr", "");
+                rig.Leave("textBoxSourceAddr");
                 rig.Type("textBoxValue", "3000000000");
                 rig.Leave("textBoxValue");
-                Assert.Equal(new[] { "FF", "05", "1", "2147483647" },
-                    new[] { "textBoxData1", "textBoxPassword1", "textBoxBlockAddr", "textBoxValue" }.Select(rig.Text));
-                Assert.Equal(new[] { "Please press numbers from 0 to 9!", "Please press numbers from 0 to F!", "Block range from 0 to 63!", "Block range from 0 to 2147483647!" },
-                    rig.Messages);
+                rig.Type("textBoxValue", "");
+                rig.Leave("textBoxValue");
+                Assert.Equal(new[] { "FF", "05", "1", "1", "2147483647" },
+                    new[] { "textBoxData1", "textBoxPassword1", "textBoxBlockAddr", "textBoxSourceAddr", "textBoxValue" }.Select(rig.Text));
+                Assert.Equal(new[] { "Please press numbers from 0 to 9!", "Please press numbers from 0 to 9!", "Please press numbers from 0 to F!", "Please press numbers from 0 to F!",
+                    "Block range from 0 to 63!", "Block range from 0 to 63!", "Block range from 0 to 2147483647!", "Block range from 0 to 2147483647!" }, rig.Messages);
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -68,9 +69,9 @@ namespace UartRc522.Tests
                 }
             };
             closer.Start();
-            // Mono's SerialPort.Read waits for a byte even when none is asked for, as the form's
-            // paths for a missing reply do: a module still silent after a while is ended, which
-            // ends that wait with an error instead of a hang.
+            // Mono's SerialPort.Read waits for a byte even when none is asked for: should a step
+            // wait so on a silent module, the module is ended after a while, which ends that wait
+            // with an error instead of a hang.
             var watchdog = new System.Threading.Timer(state => { if (!module.HasExited) module.Kill(); }, null, 5000, Timeout.Infinite);
             try { step(); }
             finally
@@ -103,16 +104,44 @@ namespace UartRc522.Tests
             Act(() => typeof(Control).GetMethod("OnLeave", Hidden).Invoke(Get<TextBox>(box), new object[] { EventArgs.Empty }));
         }
 
-        /// <summary>The host's part: Mono never raises SerialPort.DataReceived.</summary>
-        public void DataReceived()
+        /// <summary>
+        /// The host's part, which Mono never plays: while the step runs, DataReceived is raised on
+        /// a thread of its own whenever bytes wait at the port. What the form hands to its window
+        /// is shown after the step.
+        /// </summary>
+        public void WhileDataReceived(Action step)
         {
-            typeof(MainForm).GetMethod("serialPort1_DataReceived", Hidden).Invoke(Form, new object[] { null, null });
+            var port = (SerialPort)typeof(MainForm).GetField("serialPort1", Hidden).GetValue(Form);
+            var handler = typeof(MainForm).GetMethod("serialPort1_DataReceived", Hidden);
+            bool done = false;
+            var host = new Thread(() =>
+            {
+                while (!Volatile.Read(ref done))
+                {
+                    if (port.BytesToRead > 0) handler.Invoke(Form, new object[] { port, null });
+                    Thread.Sleep(5);
+                }
+            });
+            host.Start();
+            try { step(); }
+            finally
+            {
+                Volatile.Write(ref done, true);
+                host.Join();
+            }
+            Application.DoEvents();
         }
 
         /// <summary>The module stops answering, as one that is switched off.</summary>
         public void Mute()
         {
             Process.Start("kill", "-STOP " + module.Id).WaitForExit();
+        }
+
+        /// <summary>The module answers again, first what was sent to it meanwhile.</summary>
+        public void Resume()
+        {
+            Process.Start("kill", "-CONT " + module.Id).WaitForExit();
         }
 
         public void Open()
