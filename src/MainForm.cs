@@ -254,10 +254,10 @@ namespace UartRc522
 
                 if (serialPort1.BytesToRead >= 3)       //三个字节
                 {
-                    byte[] rec_buaas = new byte[3];
-                    serialPort1.Read(rec_buaas, 0, 3);
+                    byte[] recbuff = new byte[3];
+                    serialPort1.Read(recbuff, 0, 3);
                     // The normal-mode exit reply is framed as 7F F7 AA.
-                    if ((rec_buaas[0] == 0x7f) && (rec_buaas[1] == 0xf7) && (rec_buaas[2] == 0xaa))//收到正确回复退回wait状态
+                    if ((recbuff[0] == 0x7f) && (recbuff[1] == 0xf7) && (recbuff[2] == 0xaa))//收到正确回复退回wait状态
                     {
                         
                         CurrentState = ProState.StateWait;
