@@ -49,23 +49,18 @@ namespace UartRc522
             textBoxGoalAddr.Leave += new EventHandler(TextRangeCheck0To63);
             textBoxBlockAddr.Leave += new EventHandler(TextRangeCheck0To63);
 
-            // The first Find is replaced inside the loop; it only gives the variable a starting
-            // value.
-            Control bufferBlockNum = groupBoxDataTrans.Controls.Find("textBoxData1", true)[0];
-            TextBox blockNumWrok = (TextBox)bufferBlockNum;                                 //承接控件名字
+            TextBox textbox_buff;                                                           //承接控件名字
             for (byte i = 0; i < 16; i++)                                                   //所有16进制输入文本只允许输入0-9，A-F
             {
-                bufferBlockNum = groupBoxDataTrans.Controls.Find("textBoxData" + (i + 1).ToString(), true)[0];
-                blockNumWrok = (TextBox)bufferBlockNum;
-                blockNumWrok.KeyPress += new KeyPressEventHandler(TextCheck);
-                blockNumWrok.Leave += new EventHandler(TextLenthCheck);
+                textbox_buff = (TextBox)groupBoxDataTrans.Controls.Find("textBoxData" + (i + 1).ToString(), true)[0];
+                textbox_buff.KeyPress += new KeyPressEventHandler(TextCheck);
+                textbox_buff.Leave += new EventHandler(TextLenthCheck);
             }
             for (byte i = 0; i < 6; i++)
             {
-                bufferBlockNum = groupBoxPassword.Controls.Find("textBoxPassword" + (i + 1).ToString(), true)[0];
-                blockNumWrok = (TextBox)bufferBlockNum;
-                blockNumWrok.KeyPress += new KeyPressEventHandler(TextCheck);
-                blockNumWrok.Leave += new EventHandler(TextLenthCheck);
+                textbox_buff = (TextBox)groupBoxPassword.Controls.Find("textBoxPassword" + (i + 1).ToString(), true)[0];
+                textbox_buff.KeyPress += new KeyPressEventHandler(TextCheck);
+                textbox_buff.Leave += new EventHandler(TextLenthCheck);
             }
         }
         private void comboBoxSerialPort_TextChanged(object sender, EventArgs e)
@@ -1168,17 +1163,15 @@ namespace UartRc522
         ************************************************/
         private void RefreshPassword()
         {
-            Control bufferBlockNum = groupBoxPassword.Controls.Find("textBoxPassword1", true)[0];
-            TextBox blockNumWrok = (TextBox)bufferBlockNum;                                 //承接控件类型
+            TextBox textbox_buff;                                                           //承接控件类型
             for (byte i = 0; i < 6; i++)                                       //存储6个分块
             {
                 // Controls are found by name, so renaming textBoxPassword1 to textBoxPassword6
                 // breaks this lookup and the one in MainForm_Load.
-                bufferBlockNum = groupBoxPassword.Controls.Find("textBoxPassword" + (i + 1).ToString(), true)[0];
-                blockNumWrok = (TextBox)bufferBlockNum;
+                textbox_buff = (TextBox)groupBoxPassword.Controls.Find("textBoxPassword" + (i + 1).ToString(), true)[0];
                 // Each box holds two hex digits; an empty box throws here unless Leave has already
                 // filled in FF.
-                Password[i] = Convert.ToByte(blockNumWrok.Text, 16);
+                Password[i] = Convert.ToByte(textbox_buff.Text, 16);
             }
         }
         /*转存函数*/
@@ -1203,14 +1196,12 @@ namespace UartRc522
         /*数据刷新至PC内存*/
         private void RefreshSendData()
         {
-            Control bufferBlockNum = groupBoxDataTrans.Controls.Find("textBoxData1", true)[0];
-            TextBox blockNumWrok = (TextBox)bufferBlockNum;                                 //承接控件类型
+            TextBox textbox_buff;                                                           //承接控件类型
             for (byte i = 0; i < 16; i++)                                       //存储16个分块
             {
                 // textBoxData1 to textBoxData16 map to SendData[0] to SendData[15] in order.
-                bufferBlockNum = groupBoxDataTrans.Controls.Find("textBoxData" + (i + 1).ToString(), true)[0];
-                blockNumWrok = (TextBox)bufferBlockNum;
-                SendData[i] = Convert.ToByte(blockNumWrok.Text, 16);
+                textbox_buff = (TextBox)groupBoxDataTrans.Controls.Find("textBoxData" + (i + 1).ToString(), true)[0];
+                SendData[i] = Convert.ToByte(textbox_buff.Text, 16);
             }
         }
         /// <summary>
