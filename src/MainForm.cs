@@ -1233,7 +1233,7 @@ namespace UartRc522
                 groupBoxStateSele.Enabled = true;           //模式选择
             }
         }
-        private bool IsHexNum(string dat)//正则表达式判断是否只含0和1
+        private bool IsBinaryNum(string dat)//正则表达式判断是否只含0和1
         {
             // The pattern accepts only the characters 0 and 1.
             string pattern = @"^[0-1]+$";
